@@ -1,0 +1,27 @@
+using UnityEngine;
+
+public class SkyCloudDamage : MonoBehaviour
+{
+    public static float enhancement;
+    private float damagefin;
+    private float damage = 1500f;
+
+    void Start()
+    {
+        damagefin = damage;
+    }
+
+    /// <summary>
+    /// Every trigger entry applies the full damage once, and only to objects that carry a Damage
+    /// component.
+    /// </summary>
+    private void OnTriggerEnter2D(Collider2D other)
+    {
+        Damage isalive;
+        GameObject o = other.gameObject;
+        if (isalive = o.GetComponent<Damage>())
+        {
+            isalive.ChangeHealth(-damagefin);
+        }
+    }
+}
