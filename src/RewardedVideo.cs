@@ -25,6 +25,8 @@ public class RewardedVideo : MonoBehaviour
     // Use this for initialization
     public void Start()
     {
+        // Saved total at run start, so the reward is saved on top of what was saved before the run.
+        counter = PlayerPrefs.GetFloat("Coins", coins);
         rewardBasedVideoAd = RewardBasedVideoAd.Instance;
 
         rewardBasedVideoAd.OnAdRewarded += HandleRewardBasedVideoRewarded;
