@@ -83,7 +83,7 @@ public class CloudDamage : MonoBehaviour
         {
             damage = damage + 6f;
         }
-        enhancement = PlayerPrefs.GetFloat("hp130");
+        enhancement = PlayerPrefs.GetFloat("hp13");
         if (enhancement == 1)
         {
             damage = damage + 6f;

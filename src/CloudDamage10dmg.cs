@@ -71,7 +71,7 @@ public class CloudDamage10dmg : MonoBehaviour
         enhancement = PlayerPrefs.GetFloat("hp10");
         if (enhancement == 1)
         {
-            damage = damage + 6f;
+            damage = damage + 4f;
         }
         enhancement = PlayerPrefs.GetFloat("hp11");
         if (enhancement == 1)
@@ -83,7 +83,7 @@ public class CloudDamage10dmg : MonoBehaviour
         {
             damage = damage + 4f;
         }
-        enhancement = PlayerPrefs.GetFloat("hp130");
+        enhancement = PlayerPrefs.GetFloat("hp13");
         if (enhancement == 1)
         {
             damage = damage + 4f;

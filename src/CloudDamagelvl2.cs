@@ -83,7 +83,7 @@ public class CloudDamagelvl2 : MonoBehaviour
         {
             damage = damage + 16f;
         }
-        enhancement = PlayerPrefs.GetFloat("hp130");
+        enhancement = PlayerPrefs.GetFloat("hp13");
         if (enhancement == 1)
         {
             damage = damage + 16f;

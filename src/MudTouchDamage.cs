@@ -81,7 +81,7 @@ public class MudTouchDamage : MonoBehaviour
         {
             damage += 39.600002f;
         }
-        enhancement = PlayerPrefs.GetFloat("hp130");
+        enhancement = PlayerPrefs.GetFloat("hp13");
         if (enhancement == 1f)
         {
             damage += 39.600002f;

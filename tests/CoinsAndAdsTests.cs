@@ -150,7 +150,7 @@ namespace Game.Tests
         public void OldX2ButtonShowsOnlineAndRewardsHalfASecondAfterTheAd(Type script)
         {
             GameObject x2button = new GameObject("x2"), x2button2 = new GameObject("x2done");
-            MonoBehaviour video = (MonoBehaviour)typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(script).Invoke(new GameObject("Ads"), null);
+            MonoBehaviour video = AddScript(new GameObject("Ads"), script);
             Set(video, "x2button", x2button);
             Set(video, "x2button2", x2button2);
 

@@ -26,7 +26,7 @@ namespace Game.Tests
         public void ScreenButtonLoadsItsScene(Type screen, string button, string scene)
         {
             GameObject canvas = new GameObject("Canvas");
-            Component script = (Component)typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(screen).Invoke(canvas, null);
+            Component script = AddScript(canvas, screen);
             Host.Step(0.02f);
 
             Host.Click(canvas.AddComponent<Button>(), () => screen.GetMethod(button).Invoke(script, null));
@@ -76,7 +76,7 @@ namespace Game.Tests
         private static MonoBehaviour BuildShop(Type shopType, out Text money, out Text[] prices, out Button[] buttons)
         {
             GameObject shopObject = new GameObject("Shop");
-            MonoBehaviour shop = (MonoBehaviour)typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(shopType).Invoke(shopObject, null);
+            MonoBehaviour shop = AddScript(shopObject, shopType);
             money = NewText();
             Set(shop, "money", money);
             prices = new Text[26];

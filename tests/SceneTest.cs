@@ -36,6 +36,14 @@ namespace Game.Tests
             return script;
         }
 
+        /// <summary>
+        /// A script of a type named at run time, put on the object as AddComponent does.
+        /// </summary>
+        protected static MonoBehaviour AddScript(GameObject target, Type script)
+        {
+            return (MonoBehaviour)typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(script).Invoke(target, null);
+        }
+
         protected static void Set(object target, string field, object value)
         {
             target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).SetValue(target, value);
