@@ -84,7 +84,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void PlayerHealthStaysWithinZeroAndItsMaximum()
+        public void PlayerHealthNeverHealsPastItsMaximum()
         {
             AddPlayer();
             Host.Step(0.02f);
