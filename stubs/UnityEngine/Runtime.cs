@@ -69,6 +69,9 @@ namespace UnityEngine
     /// </summary>
     public static class PlayerPrefs
     {
+        private static string loadedPath;
+        private static Dictionary<string, float> prefs;
+
         private static string FilePath
         {
             get { return Environment.GetEnvironmentVariable("PLAYERPREFS_FILE") ?? "PlayerPrefs.txt"; }
@@ -82,34 +85,38 @@ namespace UnityEngine
         public static float GetFloat(string key, float defaultValue)
         {
             float value;
-            return Load().TryGetValue(key, out value) ? value : defaultValue;
+            return Prefs().TryGetValue(key, out value) ? value : defaultValue;
         }
 
         public static void SetFloat(string key, float value)
         {
-            Dictionary<string, float> prefs = Load();
-            prefs[key] = value;
-            Save(prefs);
+            Prefs()[key] = value;
+            Save();
         }
 
         public static void DeleteAll()
         {
-            Save(new Dictionary<string, float>());
+            Prefs().Clear();
+            Save();
         }
 
-        private static Dictionary<string, float> Load()
+        /// <summary>
+        /// Read from the file once, then kept in memory and written back on every change.
+        /// </summary>
+        private static Dictionary<string, float> Prefs()
         {
-            if (!File.Exists(FilePath))
+            if (FilePath != loadedPath)
             {
-                return new Dictionary<string, float>();
+                loadedPath = FilePath;
+                prefs = !File.Exists(loadedPath) ? new Dictionary<string, float>() : File.ReadAllLines(loadedPath)
+                    .Select(line => line.Split('=')).ToDictionary(pair => pair[0], pair => float.Parse(pair[1], CultureInfo.InvariantCulture));
             }
-            return File.ReadAllLines(FilePath).Select(line => line.Split('='))
-                .ToDictionary(pair => pair[0], pair => float.Parse(pair[1], CultureInfo.InvariantCulture));
+            return prefs;
         }
 
-        private static void Save(Dictionary<string, float> prefs)
+        private static void Save()
         {
-            File.WriteAllLines(FilePath, prefs.Select(pair => pair.Key + "=" + pair.Value.ToString("R", CultureInfo.InvariantCulture)));
+            File.WriteAllLines(loadedPath, prefs.Select(pair => pair.Key + "=" + pair.Value.ToString("R", CultureInfo.InvariantCulture)));
         }
     }
 }
