@@ -118,7 +118,7 @@ public static class Program
         Console.WriteLine("balance " + money.text);
         Host.Click(shop.buyButton1, shop.buy1);
         Host.Step(Frame);
-        IEnumerable<int> sold = Enumerable.Range(1, 25).Where(i => PlayerPrefs.GetFloat("hp" + i) == 1);
+        List<int> sold = Enumerable.Range(1, 25).Where(i => PlayerPrefs.GetFloat("hp" + i) == 1).ToList();
         Console.WriteLine("balance " + money.text + ", sold: " + (sold.Any() ? string.Join(", ", sold) : "none"));
         shopVisited = true;
         Host.Click(NewButton(), shop.exitShop);

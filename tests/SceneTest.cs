@@ -46,12 +46,17 @@ namespace Game.Tests
 
         protected static void Set(object target, string field, object value)
         {
-            target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).SetValue(target, value);
+            Field(target, field).SetValue(target, value);
         }
 
         protected static T Get<T>(object target, string field)
         {
-            return (T)target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(target);
+            return (T)Field(target, field).GetValue(target);
+        }
+
+        private static FieldInfo Field(object target, string field)
+        {
+            return target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
         }
 
         protected static Text NewText()

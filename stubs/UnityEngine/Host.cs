@@ -149,7 +149,7 @@ namespace UnityEngine
 
         private static IEnumerable<MonoBehaviour> Scripts()
         {
-            return objects.ToList().SelectMany(o => o.components.OfType<MonoBehaviour>()).ToList();
+            return objects.SelectMany(o => o.components.OfType<MonoBehaviour>()).ToList();
         }
 
         private static bool Runs(MonoBehaviour script)
