@@ -117,9 +117,14 @@ namespace Game.Tests
             PlayerPrefs.SetFloat("Coins", 100);
             RewardedVideo video = AddRewardedVideo(out Text coins, out GameObject x2button, out GameObject x2button2, out GameObject coinsBar, out GameObject oldcoinsBar);
             Host.Step(0.02f);
+            // Game over hides the player; the x2 button is clicked on the game-over screen.
+            GameObject.Find("Grasshopper").SetActive(false);
+            Host.Step(0.02f);
 
             Host.Click(NewButton(), video.Request);
             Host.Click(NewButton(), video.Show);
+            Host.Step(0.02f);
+            Host.Step(0.02f);
 
             Assert.Equal("8", coins.text);
             Assert.True(coinsBar.activeSelf);
