@@ -29,12 +29,10 @@ public class FliesCloud : MonoBehaviour
         {
             transform.LookAt(fly.position);
             
+            // Out of range it turns local x toward fly, so the cloud drifts there at speedtofly.
+            transform.Rotate(new Vector3(0, -90, 0), Space.Self);
+            transform.Translate(new Vector3(speedtofly * Time.deltaTime, 0));
         }
-        
-        // Runs in both branches. Out of range it turns local x toward fly, so the cloud drifts
-        // there at speedtofly.
-        transform.Rotate(new Vector3(0, -90, 0), Space.Self);
-        transform.Translate(new Vector3(speedtofly * Time.deltaTime, 0));
 
     }
 

@@ -4,16 +4,16 @@ using UnityEngine.SceneManagement;
 
 /// <summary>
 /// Shop for 25 one-time health upgrades. Each is owned when PlayerPrefs "hp1".."hp25" holds 1, and
-/// a missing key reads 0, meaning not owned. Coins are spent in memory and written back to "Coins"
-/// only in exitShop.
+/// a missing key reads 0, meaning not owned. Each buy saves the spent balance to "Coins" with the
+/// flag.
 /// </summary>
 public class HPShop : MonoBehaviour
 {
     public Text money;
 
     /// <summary>
-    /// This is the working balance. The buy methods deduct from it, and PlayerPrefs "Coins" stays
-    /// at its old value until exitShop saves it.
+    /// This is the working balance. The buy methods deduct from it and save it to PlayerPrefs
+    /// "Coins".
     /// </summary>
     private float moneyAmount;
 
@@ -550,9 +550,10 @@ public class HPShop : MonoBehaviour
     public void buy1()
     {
         moneyAmount = moneyAmount - 25;
-        // Ownership is saved at once. The matching coin deduction reaches PlayerPrefs only through
-        // exitShop.
+        // Ownership and the lower balance are saved at once, so leaving the shop any other way
+        // keeps both.
         PlayerPrefs.SetFloat("hp1", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price1.text = "Sold";
 
         // Hiding the button at once stops a second click from charging again before the next
@@ -567,6 +568,7 @@ public class HPShop : MonoBehaviour
     {
         moneyAmount = moneyAmount - 50;
         PlayerPrefs.SetFloat("hp2", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price2.text = "Sold";
 
         buyButton2.gameObject.SetActive(false);
@@ -576,6 +578,7 @@ public class HPShop : MonoBehaviour
     {
         moneyAmount = moneyAmount - 100;
         PlayerPrefs.SetFloat("hp3", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price3.text = "Sold";
 
         buyButton3.gameObject.SetActive(false);
@@ -585,6 +588,7 @@ public class HPShop : MonoBehaviour
     {
         moneyAmount = moneyAmount - 200;
         PlayerPrefs.SetFloat("hp4", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price4.text = "Sold";
 
         buyButton4.gameObject.SetActive(false);
@@ -594,6 +598,7 @@ public class HPShop : MonoBehaviour
     {
         moneyAmount = moneyAmount - 500;
         PlayerPrefs.SetFloat("hp5", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price5.text = "Sold";
 
         buyButton5.gameObject.SetActive(false);
@@ -603,6 +608,7 @@ public class HPShop : MonoBehaviour
     {
         moneyAmount = moneyAmount - 1000;
         PlayerPrefs.SetFloat("hp6", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price6.text = "Sold";
 
         buyButton6.gameObject.SetActive(false);
@@ -612,6 +618,7 @@ public class HPShop : MonoBehaviour
     {
         moneyAmount = moneyAmount - 1500;
         PlayerPrefs.SetFloat("hp7", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price7.text = "Sold";
 
         buyButton7.gameObject.SetActive(false);
@@ -621,6 +628,7 @@ public class HPShop : MonoBehaviour
     {
         moneyAmount = moneyAmount - 2000;
         PlayerPrefs.SetFloat("hp8", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price8.text = "Sold";
 
         buyButton8.gameObject.SetActive(false);
@@ -630,6 +638,7 @@ public class HPShop : MonoBehaviour
     {
         moneyAmount = moneyAmount - 3000;
         PlayerPrefs.SetFloat("hp9", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price9.text = "Sold";
 
         buyButton9.gameObject.SetActive(false);
@@ -639,6 +648,7 @@ public class HPShop : MonoBehaviour
     {
         moneyAmount = moneyAmount - 4000;
         PlayerPrefs.SetFloat("hp10", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price10.text = "Sold";
 
         buyButton10.gameObject.SetActive(false);
@@ -648,6 +658,7 @@ public class HPShop : MonoBehaviour
     {
         moneyAmount = moneyAmount - 5000;
         PlayerPrefs.SetFloat("hp11", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price11.text = "Sold";
 
         buyButton11.gameObject.SetActive(false);
@@ -657,6 +668,7 @@ public class HPShop : MonoBehaviour
     {
         moneyAmount = moneyAmount - 6000;
         PlayerPrefs.SetFloat("hp12", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price12.text = "Sold";
 
         buyButton12.gameObject.SetActive(false);
@@ -666,6 +678,7 @@ public class HPShop : MonoBehaviour
     {
         moneyAmount = moneyAmount - 7000;
         PlayerPrefs.SetFloat("hp13", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price13.text = "Sold";
 
         buyButton13.gameObject.SetActive(false);
@@ -675,6 +688,7 @@ public class HPShop : MonoBehaviour
     {
         moneyAmount = moneyAmount - 8000;
         PlayerPrefs.SetFloat("hp14", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price14.text = "Sold";
 
         buyButton14.gameObject.SetActive(false);
@@ -684,6 +698,7 @@ public class HPShop : MonoBehaviour
     {
         moneyAmount = moneyAmount - 9000;
         PlayerPrefs.SetFloat("hp15", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price15.text = "Sold";
 
         buyButton15.gameObject.SetActive(false);
@@ -693,6 +708,7 @@ public class HPShop : MonoBehaviour
     {
         moneyAmount = moneyAmount - 10000;
         PlayerPrefs.SetFloat("hp16", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price16.text = "Sold";
 
         buyButton16.gameObject.SetActive(false);
@@ -702,6 +718,7 @@ public class HPShop : MonoBehaviour
     {
         moneyAmount = moneyAmount - 11000;
         PlayerPrefs.SetFloat("hp17", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price17.text = "Sold";
 
         buyButton17.gameObject.SetActive(false);
@@ -711,6 +728,7 @@ public class HPShop : MonoBehaviour
     {
         moneyAmount = moneyAmount - 12000;
         PlayerPrefs.SetFloat("hp18", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price18.text = "Sold";
 
         buyButton18.gameObject.SetActive(false);
@@ -720,6 +738,7 @@ public class HPShop : MonoBehaviour
     {
         moneyAmount = moneyAmount - 13000;
         PlayerPrefs.SetFloat("hp19", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price19.text = "Sold";
 
         buyButton19.gameObject.SetActive(false);
@@ -729,6 +748,7 @@ public class HPShop : MonoBehaviour
     {
         moneyAmount = moneyAmount - 14000;
         PlayerPrefs.SetFloat("hp20", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price20.text = "Sold";
 
         buyButton20.gameObject.SetActive(false);
@@ -738,6 +758,7 @@ public class HPShop : MonoBehaviour
     {
         moneyAmount = moneyAmount - 15000;
         PlayerPrefs.SetFloat("hp21", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price21.text = "Sold";
 
         buyButton21.gameObject.SetActive(false);
@@ -747,6 +768,7 @@ public class HPShop : MonoBehaviour
     {
         moneyAmount = moneyAmount - 16000;
         PlayerPrefs.SetFloat("hp22", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price22.text = "Sold";
 
         buyButton22.gameObject.SetActive(false);
@@ -756,6 +778,7 @@ public class HPShop : MonoBehaviour
     {
         moneyAmount = moneyAmount - 17000;
         PlayerPrefs.SetFloat("hp23", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price23.text = "Sold";
 
         buyButton23.gameObject.SetActive(false);
@@ -765,6 +788,7 @@ public class HPShop : MonoBehaviour
     {
         moneyAmount = moneyAmount - 18000;
         PlayerPrefs.SetFloat("hp24", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price24.text = "Sold";
 
         buyButton24.gameObject.SetActive(false);
@@ -774,6 +798,7 @@ public class HPShop : MonoBehaviour
     {
         moneyAmount = moneyAmount - 20000;
         PlayerPrefs.SetFloat("hp25", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price25.text = "Sold";
 
         buyButton25.gameObject.SetActive(false);

@@ -12,7 +12,7 @@ public class HPregenShop : MonoBehaviour
 
     /// <summary>
     /// Working coin balance for this screen. It is read from "Coins" once in Start and written back
-    /// only in exitShop. Until then, purchases change only this field.
+    /// by each purchase and by exitShop.
     /// </summary>
     float moneyAmount;
     /// <summary>
@@ -539,9 +539,10 @@ public class HPregenShop : MonoBehaviour
         // The price here must match the 25 in the Update check. Otherwise the enable test and the
         // amount spent disagree.
         moneyAmount = moneyAmount - 25;
-        // The owned flag is written straight away, but the lower balance is not stored until
-        // exitShop. Leaving the shop any other way keeps the item and the old coin total.
+        // The owned flag and the lower balance are written straight away, so leaving the shop any
+        // other way keeps the item and the spent coin total.
         PlayerPrefs.SetFloat("hpr1", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         // Labelling and hiding right away avoids waiting a frame for Update to do the same from
         // the flag.
         price1.text = "Sold";
@@ -552,6 +553,7 @@ public class HPregenShop : MonoBehaviour
     {
         moneyAmount = moneyAmount - 50;
         PlayerPrefs.SetFloat("hpr2", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price2.text = "Sold";
         buyButton2.gameObject.SetActive(false);
     }
@@ -560,6 +562,7 @@ public class HPregenShop : MonoBehaviour
     {
         moneyAmount = moneyAmount - 100;
         PlayerPrefs.SetFloat("hpr3", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price3.text = "Sold";
         buyButton3.gameObject.SetActive(false);
     }
@@ -568,6 +571,7 @@ public class HPregenShop : MonoBehaviour
     {
         moneyAmount = moneyAmount - 200;
         PlayerPrefs.SetFloat("hpr4", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price4.text = "Sold";
         buyButton4.gameObject.SetActive(false);
     }
@@ -576,6 +580,7 @@ public class HPregenShop : MonoBehaviour
     {
         moneyAmount = moneyAmount - 500;
         PlayerPrefs.SetFloat("hpr5", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price5.text = "Sold";
         buyButton5.gameObject.SetActive(false);
     }
@@ -584,6 +589,7 @@ public class HPregenShop : MonoBehaviour
     {
         moneyAmount = moneyAmount - 1000;
         PlayerPrefs.SetFloat("hpr6", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price6.text = "Sold";
         buyButton6.gameObject.SetActive(false);
     }
@@ -592,6 +598,7 @@ public class HPregenShop : MonoBehaviour
     {
         moneyAmount = moneyAmount - 1500;
         PlayerPrefs.SetFloat("hpr7", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price7.text = "Sold";
         buyButton7.gameObject.SetActive(false);
     }
@@ -600,6 +607,7 @@ public class HPregenShop : MonoBehaviour
     {
         moneyAmount = moneyAmount - 2000;
         PlayerPrefs.SetFloat("hpr8", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price8.text = "Sold";
         buyButton8.gameObject.SetActive(false);
     }
@@ -608,6 +616,7 @@ public class HPregenShop : MonoBehaviour
     {
         moneyAmount = moneyAmount - 3000;
         PlayerPrefs.SetFloat("hpr9", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price9.text = "Sold";
         buyButton9.gameObject.SetActive(false);
     }
@@ -616,6 +625,7 @@ public class HPregenShop : MonoBehaviour
     {
         moneyAmount = moneyAmount - 4000;
         PlayerPrefs.SetFloat("hpr10", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price10.text = "Sold";
         buyButton10.gameObject.SetActive(false);
     }
@@ -624,6 +634,7 @@ public class HPregenShop : MonoBehaviour
     {
         moneyAmount = moneyAmount - 5000;
         PlayerPrefs.SetFloat("hpr11", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price11.text = "Sold";
         buyButton11.gameObject.SetActive(false);
     }
@@ -632,6 +643,7 @@ public class HPregenShop : MonoBehaviour
     {
         moneyAmount = moneyAmount - 6000;
         PlayerPrefs.SetFloat("hpr12", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price12.text = "Sold";
         buyButton12.gameObject.SetActive(false);
     }
@@ -640,6 +652,7 @@ public class HPregenShop : MonoBehaviour
     {
         moneyAmount = moneyAmount - 7000;
         PlayerPrefs.SetFloat("hpr13", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price13.text = "Sold";
         buyButton13.gameObject.SetActive(false);
     }
@@ -648,6 +661,7 @@ public class HPregenShop : MonoBehaviour
     {
         moneyAmount = moneyAmount - 8000;
         PlayerPrefs.SetFloat("hpr14", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price14.text = "Sold";
         buyButton14.gameObject.SetActive(false);
     }
@@ -656,6 +670,7 @@ public class HPregenShop : MonoBehaviour
     {
         moneyAmount = moneyAmount - 9000;
         PlayerPrefs.SetFloat("hpr15", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price15.text = "Sold";
         buyButton15.gameObject.SetActive(false);
     }
@@ -664,6 +679,7 @@ public class HPregenShop : MonoBehaviour
     {
         moneyAmount = moneyAmount - 10000;
         PlayerPrefs.SetFloat("hpr16", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price16.text = "Sold";
         buyButton16.gameObject.SetActive(false);
     }
@@ -672,6 +688,7 @@ public class HPregenShop : MonoBehaviour
     {
         moneyAmount = moneyAmount - 11000;
         PlayerPrefs.SetFloat("hpr17", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price17.text = "Sold";
         buyButton17.gameObject.SetActive(false);
     }
@@ -680,6 +697,7 @@ public class HPregenShop : MonoBehaviour
     {
         moneyAmount = moneyAmount - 12000;
         PlayerPrefs.SetFloat("hpr18", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price18.text = "Sold";
         buyButton18.gameObject.SetActive(false);
     }
@@ -688,6 +706,7 @@ public class HPregenShop : MonoBehaviour
     {
         moneyAmount = moneyAmount - 13000;
         PlayerPrefs.SetFloat("hpr19", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price19.text = "Sold";
         buyButton19.gameObject.SetActive(false);
     }
@@ -696,6 +715,7 @@ public class HPregenShop : MonoBehaviour
     {
         moneyAmount = moneyAmount - 14000;
         PlayerPrefs.SetFloat("hpr20", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price20.text = "Sold";
         buyButton20.gameObject.SetActive(false);
     }
@@ -704,6 +724,7 @@ public class HPregenShop : MonoBehaviour
     {
         moneyAmount = moneyAmount - 15000;
         PlayerPrefs.SetFloat("hpr21", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price21.text = "Sold";
         buyButton21.gameObject.SetActive(false);
     }
@@ -712,6 +733,7 @@ public class HPregenShop : MonoBehaviour
     {
         moneyAmount = moneyAmount - 16000;
         PlayerPrefs.SetFloat("hpr22", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price22.text = "Sold";
         buyButton22.gameObject.SetActive(false);
     }
@@ -720,6 +742,7 @@ public class HPregenShop : MonoBehaviour
     {
         moneyAmount = moneyAmount - 17000;
         PlayerPrefs.SetFloat("hpr23", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price23.text = "Sold";
         buyButton23.gameObject.SetActive(false);
     }
@@ -728,6 +751,7 @@ public class HPregenShop : MonoBehaviour
     {
         moneyAmount = moneyAmount - 18000;
         PlayerPrefs.SetFloat("hpr24", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price24.text = "Sold";
         buyButton24.gameObject.SetActive(false);
     }
@@ -736,6 +760,7 @@ public class HPregenShop : MonoBehaviour
     {
         moneyAmount = moneyAmount - 20000;
         PlayerPrefs.SetFloat("hpr25", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price25.text = "Sold";
         buyButton25.gameObject.SetActive(false);
     }

@@ -37,6 +37,9 @@ public class REwardVIDEO : MonoBehaviour
     private void RequestRewardedAD()
     {
         InterstitialAd interstitial = new InterstitialAd(VideoAdID);
+        // Shown once loaded, and released once the user closes it.
+        interstitial.OnAdLoaded += (sender, args) => interstitial.Show();
+        interstitial.OnAdClosed += (sender, args) => interstitial.Destroy();
 
 
         AdRequest request = new AdRequest.Builder().Build();

@@ -10,7 +10,7 @@ using UnityEngine.UI;
 public class ResistShop : MonoBehaviour {
     /// <summary>
     /// Coin balance for this screen. It is read from "Coins" once in Start, changed by the buy
-    /// methods, and written back only in exitShop.
+    /// methods, and written back by each of them and by exitShop.
     /// </summary>
     private float moneyAmount;
 
@@ -497,9 +497,9 @@ public class ResistShop : MonoBehaviour {
         // Example: 30 coins before, 5 after. The next Update then disables every button priced
         // above 5.
         moneyAmount -= 25;
-        // The sold flag is saved immediately, while the spent coins stay in memory until exitShop
-        // stores them.
+        // The sold flag and the spent coins are saved immediately.
         PlayerPrefs.SetFloat("r1", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price1.text = "Sold";
         buyButton1.gameObject.SetActive(false);
     }
@@ -511,6 +511,7 @@ public class ResistShop : MonoBehaviour {
     {
         moneyAmount -= 50;
         PlayerPrefs.SetFloat("r2", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price2.text = "Sold";
         buyButton2.gameObject.SetActive(false);
     }
@@ -518,6 +519,7 @@ public class ResistShop : MonoBehaviour {
     {
         moneyAmount -= 100;
         PlayerPrefs.SetFloat("r3", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price3.text = "Sold";
         buyButton3.gameObject.SetActive(false);
     }
@@ -525,6 +527,7 @@ public class ResistShop : MonoBehaviour {
     {
         moneyAmount -= 200;
         PlayerPrefs.SetFloat("r4", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price4.text = "Sold";
         buyButton4.gameObject.SetActive(false);
     }
@@ -532,6 +535,7 @@ public class ResistShop : MonoBehaviour {
     {
         moneyAmount -= 500;
         PlayerPrefs.SetFloat("r5", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price5.text = "Sold";
         buyButton5.gameObject.SetActive(false);
     }
@@ -539,6 +543,7 @@ public class ResistShop : MonoBehaviour {
     {
         moneyAmount -= 1000;
         PlayerPrefs.SetFloat("r6", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price6.text = "Sold";
         buyButton6.gameObject.SetActive(false);
     }
@@ -546,6 +551,7 @@ public class ResistShop : MonoBehaviour {
     {
         moneyAmount -= 1500;
         PlayerPrefs.SetFloat("r7", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price7.text = "Sold";
         buyButton7.gameObject.SetActive(false);
     }
@@ -553,6 +559,7 @@ public class ResistShop : MonoBehaviour {
     {
         moneyAmount -= 2000;
         PlayerPrefs.SetFloat("r8", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price8.text = "Sold";
         buyButton8.gameObject.SetActive(false);
     }
@@ -560,6 +567,7 @@ public class ResistShop : MonoBehaviour {
     {
         moneyAmount -= 3000;
         PlayerPrefs.SetFloat("r9", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price9.text = "Sold";
         buyButton9.gameObject.SetActive(false);
     }
@@ -567,6 +575,7 @@ public class ResistShop : MonoBehaviour {
     {
         moneyAmount -= 4000;
         PlayerPrefs.SetFloat("r10", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price10.text = "Sold";
         buyButton10.gameObject.SetActive(false);
     }
@@ -574,6 +583,7 @@ public class ResistShop : MonoBehaviour {
     {
         moneyAmount -= 5000;
         PlayerPrefs.SetFloat("r11", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price11.text = "Sold";
         buyButton11.gameObject.SetActive(false);
     }
@@ -581,6 +591,7 @@ public class ResistShop : MonoBehaviour {
     {
         moneyAmount -= 6000;
         PlayerPrefs.SetFloat("r12", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price12.text = "Sold";
         buyButton12.gameObject.SetActive(false);
     }
@@ -588,6 +599,7 @@ public class ResistShop : MonoBehaviour {
     {
         moneyAmount -= 7000;
         PlayerPrefs.SetFloat("r13", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price13.text = "Sold";
         buyButton13.gameObject.SetActive(false);
     }
@@ -595,6 +607,7 @@ public class ResistShop : MonoBehaviour {
     {
         moneyAmount -= 8000;
         PlayerPrefs.SetFloat("r14", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price14.text = "Sold";
         buyButton14.gameObject.SetActive(false);
     }
@@ -602,6 +615,7 @@ public class ResistShop : MonoBehaviour {
     {
         moneyAmount -= 9000;
         PlayerPrefs.SetFloat("r15", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price15.text = "Sold";
         buyButton15.gameObject.SetActive(false);
     }
@@ -609,6 +623,7 @@ public class ResistShop : MonoBehaviour {
     {
         moneyAmount -= 10000;
         PlayerPrefs.SetFloat("r16", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price16.text = "Sold";
         buyButton16.gameObject.SetActive(false);
     }
@@ -616,6 +631,7 @@ public class ResistShop : MonoBehaviour {
     {
         moneyAmount -= 11000;
         PlayerPrefs.SetFloat("r17", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price17.text = "Sold";
         buyButton17.gameObject.SetActive(false);
     }
@@ -623,6 +639,7 @@ public class ResistShop : MonoBehaviour {
     {
         moneyAmount -= 12000;
         PlayerPrefs.SetFloat("r18", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price18.text = "Sold";
         buyButton18.gameObject.SetActive(false);
     }
@@ -630,6 +647,7 @@ public class ResistShop : MonoBehaviour {
     {
         moneyAmount -= 13000;
         PlayerPrefs.SetFloat("r19", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price19.text = "Sold";
         buyButton19.gameObject.SetActive(false);
     }
@@ -637,6 +655,7 @@ public class ResistShop : MonoBehaviour {
     {
         moneyAmount -= 14000;
         PlayerPrefs.SetFloat("r20", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price20.text = "Sold";
         buyButton20.gameObject.SetActive(false);
     }
@@ -644,6 +663,7 @@ public class ResistShop : MonoBehaviour {
     {
         moneyAmount -= 15000;
         PlayerPrefs.SetFloat("r21", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price21.text = "Sold";
         buyButton21.gameObject.SetActive(false);
     }
@@ -651,6 +671,7 @@ public class ResistShop : MonoBehaviour {
     {
         moneyAmount -= 16000;
         PlayerPrefs.SetFloat("r22", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price22.text = "Sold";
         buyButton22.gameObject.SetActive(false);
     }
@@ -658,6 +679,7 @@ public class ResistShop : MonoBehaviour {
     {
         moneyAmount -= 17000;
         PlayerPrefs.SetFloat("r23", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price23.text = "Sold";
         buyButton23.gameObject.SetActive(false);
     }
@@ -665,6 +687,7 @@ public class ResistShop : MonoBehaviour {
     {
         moneyAmount -= 18000;
         PlayerPrefs.SetFloat("r24", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price24.text = "Sold";
         buyButton24.gameObject.SetActive(false);
     }
@@ -672,6 +695,7 @@ public class ResistShop : MonoBehaviour {
     {
         moneyAmount -= 20000;
         PlayerPrefs.SetFloat("r25", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price25.text = "Sold";
         buyButton25.gameObject.SetActive(false);
     }

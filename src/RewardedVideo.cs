@@ -32,6 +32,12 @@ public class RewardedVideo : MonoBehaviour
         rewardBasedVideoAd.OnAdRewarded += HandleRewardBasedVideoRewarded;
     }
 
+    // The instance is shared across scenes, so the handler leaves with this object.
+    void OnDestroy()
+    {
+        RewardBasedVideoAd.Instance.OnAdRewarded -= HandleRewardBasedVideoRewarded;
+    }
+
     public void Request()
     {
         LoadRewardBasedAd();

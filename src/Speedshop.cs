@@ -4,7 +4,7 @@ using UnityEngine.UI;
 
 /// <summary>
 /// Shop with 25 upgrades. Each upgrade N is sold when PlayerPrefs key "spN" holds 1. The coin
-/// balance lives in moneyAmount and is written to "Coins" only by exitShop.
+/// balance lives in moneyAmount and is written to "Coins" by each buy and by exitShop.
 /// </summary>
 public class SpeedShop : MonoBehaviour
 {
@@ -411,14 +411,15 @@ public class SpeedShop : MonoBehaviour
 
     /// <summary>
     /// Wired to buyButton1. This method does not check the balance. Affordability rests only on
-    /// Update making the button interactable. The sold flag is saved at once, but the lower balance
-    /// reaches PlayerPrefs only through exitShop.
+    /// Update making the button interactable. The sold flag and the lower balance are saved at
+    /// once.
     /// </summary>
     public void buy1()
     {
         // Each buyN must subtract the same amount Update checks for item N. Here that is 25.
         moneyAmount = moneyAmount - 25f;
         PlayerPrefs.SetFloat("sp1", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price1.text = "Sold";
         buyButton1.gameObject.SetActive(false);
     }
@@ -427,6 +428,7 @@ public class SpeedShop : MonoBehaviour
     {
         moneyAmount = moneyAmount - 50f;
         PlayerPrefs.SetFloat("sp2", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price2.text = "Sold";
         buyButton2.gameObject.SetActive(false);
     }
@@ -435,6 +437,7 @@ public class SpeedShop : MonoBehaviour
     {
         moneyAmount = moneyAmount - 100f;
         PlayerPrefs.SetFloat("sp3", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price3.text = "Sold";
         buyButton3.gameObject.SetActive(false);
     }
@@ -443,6 +446,7 @@ public class SpeedShop : MonoBehaviour
     {
         moneyAmount = moneyAmount - 200f;
         PlayerPrefs.SetFloat("sp4", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price4.text = "Sold";
         buyButton4.gameObject.SetActive(false);
     }
@@ -451,6 +455,7 @@ public class SpeedShop : MonoBehaviour
     {
         moneyAmount = moneyAmount - 500f;
         PlayerPrefs.SetFloat("sp5", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price5.text = "Sold";
         buyButton5.gameObject.SetActive(false);
     }
@@ -459,6 +464,7 @@ public class SpeedShop : MonoBehaviour
     {
         moneyAmount = moneyAmount - 1000f;
         PlayerPrefs.SetFloat("sp6", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price6.text = "Sold";
         buyButton6.gameObject.SetActive(false);
     }
@@ -467,6 +473,7 @@ public class SpeedShop : MonoBehaviour
     {
         moneyAmount = moneyAmount - 1500f;
         PlayerPrefs.SetFloat("sp7", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price7.text = "Sold";
         buyButton7.gameObject.SetActive(false);
     }
@@ -475,6 +482,7 @@ public class SpeedShop : MonoBehaviour
     {
         moneyAmount = moneyAmount - 2000f;
         PlayerPrefs.SetFloat("sp8", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price8.text = "Sold";
         buyButton8.gameObject.SetActive(false);
     }
@@ -483,6 +491,7 @@ public class SpeedShop : MonoBehaviour
     {
         moneyAmount = moneyAmount - 3000f;
         PlayerPrefs.SetFloat("sp9", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price9.text = "Sold";
         buyButton9.gameObject.SetActive(false);
     }
@@ -491,6 +500,7 @@ public class SpeedShop : MonoBehaviour
     {
         moneyAmount = moneyAmount - 4000f;
         PlayerPrefs.SetFloat("sp10", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price10.text = "Sold";
         buyButton10.gameObject.SetActive(false);
     }
@@ -499,6 +509,7 @@ public class SpeedShop : MonoBehaviour
     {
         moneyAmount = moneyAmount - 5000f;
         PlayerPrefs.SetFloat("sp11", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price11.text = "Sold";
         buyButton11.gameObject.SetActive(false);
     }
@@ -507,6 +518,7 @@ public class SpeedShop : MonoBehaviour
     {
         moneyAmount = moneyAmount - 6000f;
         PlayerPrefs.SetFloat("sp12", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price12.text = "Sold";
         buyButton12.gameObject.SetActive(false);
     }
@@ -515,6 +527,7 @@ public class SpeedShop : MonoBehaviour
     {
         moneyAmount = moneyAmount - 7000f;
         PlayerPrefs.SetFloat("sp13", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price13.text = "Sold";
         buyButton13.gameObject.SetActive(false);
     }
@@ -523,6 +536,7 @@ public class SpeedShop : MonoBehaviour
     {
         moneyAmount = moneyAmount - 8000f;
         PlayerPrefs.SetFloat("sp14", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price14.text = "Sold";
         buyButton14.gameObject.SetActive(false);
     }
@@ -531,6 +545,7 @@ public class SpeedShop : MonoBehaviour
     {
         moneyAmount = moneyAmount - 9000f;
         PlayerPrefs.SetFloat("sp15", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price15.text = "Sold";
         buyButton15.gameObject.SetActive(false);
     }
@@ -539,6 +554,7 @@ public class SpeedShop : MonoBehaviour
     {
         moneyAmount = moneyAmount - 10000f;
         PlayerPrefs.SetFloat("sp16", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price16.text = "Sold";
         buyButton16.gameObject.SetActive(false);
     }
@@ -547,6 +563,7 @@ public class SpeedShop : MonoBehaviour
     {
         moneyAmount = moneyAmount - 11000f;
         PlayerPrefs.SetFloat("sp17", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price17.text = "Sold";
         buyButton17.gameObject.SetActive(false);
     }
@@ -555,6 +572,7 @@ public class SpeedShop : MonoBehaviour
     {
         moneyAmount = moneyAmount - 12000f;
         PlayerPrefs.SetFloat("sp18", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price18.text = "Sold";
         buyButton18.gameObject.SetActive(false);
     }
@@ -563,6 +581,7 @@ public class SpeedShop : MonoBehaviour
     {
         moneyAmount = moneyAmount - 13000f;
         PlayerPrefs.SetFloat("sp19", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price19.text = "Sold";
         buyButton19.gameObject.SetActive(false);
     }
@@ -571,6 +590,7 @@ public class SpeedShop : MonoBehaviour
     {
         moneyAmount = moneyAmount - 14000f;
         PlayerPrefs.SetFloat("sp20", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price20.text = "Sold";
         buyButton20.gameObject.SetActive(false);
     }
@@ -579,6 +599,7 @@ public class SpeedShop : MonoBehaviour
     {
         moneyAmount = moneyAmount - 15000f;
         PlayerPrefs.SetFloat("sp21", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price21.text = "Sold";
         buyButton21.gameObject.SetActive(false);
     }
@@ -587,6 +608,7 @@ public class SpeedShop : MonoBehaviour
     {
         moneyAmount = moneyAmount - 16000f;
         PlayerPrefs.SetFloat("sp22", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price22.text = "Sold";
         buyButton22.gameObject.SetActive(false);
     }
@@ -595,6 +617,7 @@ public class SpeedShop : MonoBehaviour
     {
         moneyAmount = moneyAmount - 17000f;
         PlayerPrefs.SetFloat("sp23", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price23.text = "Sold";
         buyButton23.gameObject.SetActive(false);
     }
@@ -603,6 +626,7 @@ public class SpeedShop : MonoBehaviour
     {
         moneyAmount = moneyAmount - 18000f;
         PlayerPrefs.SetFloat("sp24", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price24.text = "Sold";
         buyButton24.gameObject.SetActive(false);
     }
@@ -614,6 +638,7 @@ public class SpeedShop : MonoBehaviour
     {
         moneyAmount = moneyAmount - 20000f;
         PlayerPrefs.SetFloat("sp25", 1);
+        PlayerPrefs.SetFloat("Coins", moneyAmount);
         price25.text = "Sold";
         buyButton25.gameObject.SetActive(false);
     }
@@ -624,7 +649,6 @@ public class SpeedShop : MonoBehaviour
     /// </summary>
     public void exitShop()
     {
-        // This is the only place a balance changed in this shop is written to "Coins".
         PlayerPrefs.SetFloat("Coins", moneyAmount);
         SceneManager.LoadScene("MainShop");
     }

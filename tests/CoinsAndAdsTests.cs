@@ -1,6 +1,7 @@
 using System;
 using GoogleMobileAds.Api;
 using UnityEngine;
+using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
 
@@ -135,6 +136,23 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void RewardedVideoOfAReloadedSceneNoLongerTakesTheReward()
+        {
+            AddRewardedVideo(out Text oldCoins, out _, out _, out _, out _);
+            Host.Step(0.02f);
+            SceneManager.LoadScene("Game");
+            Host.Step(0.02f);
+            RewardedVideo video = AddRewardedVideo(out Text coins, out _, out _, out _, out _);
+            Host.Step(0.02f);
+
+            Host.Click(NewButton(), video.Request);
+            Host.Click(NewButton(), video.Show);
+
+            Assert.Equal("", oldCoins.text);
+            Assert.Equal("8", coins.text);
+        }
+
+        [Fact]
         public void RewardedVideoWithNoLoadedAdChangesNothing()
         {
             PlayerPrefs.SetFloat("Coins", 100);
@@ -194,7 +212,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void InterstitialInitializesTheAdsAndLoadsItsAdUnit()
+        public void InterstitialInitializesTheAdsAndShowsItsAdUnitOnceLoaded()
         {
             REwardVIDEO video = Add<REwardVIDEO>("Ads");
 
@@ -203,6 +221,7 @@ namespace Game.Tests
             video.ShowVideoAd();
 
             Assert.Equal(new[] { "YOUR_INTERSTITIAL_AD_UNIT_ID" }, MobileAds.Client.LoadedAdUnits);
+            Assert.Equal(new[] { "YOUR_INTERSTITIAL_AD_UNIT_ID" }, MobileAds.Client.ShownAdUnits);
         }
     }
 }

@@ -118,7 +118,8 @@ namespace Game.Tests
             Assert.False(buttons[2].gameObject.activeSelf);
             Assert.Equal("10", money.text);
             Assert.False(buttons[1].interactable);
-            Assert.Equal(60, PlayerPrefs.GetFloat("Coins"));
+            // Saved with the flag, so leaving the shop any other way keeps the purchase paid for.
+            Assert.Equal(10, PlayerPrefs.GetFloat("Coins"));
 
             Host.Click(NewButton(), () => Call(shop, "exitShop"));
             Host.Step(0.02f);

@@ -220,7 +220,7 @@ namespace Game.Tests
             Host.Step(0.1f);
 
             Assert.Equal(0.3f, enemy2.transform.position.x, 4);
-            Assert.True(Vector3.Distance(flies.transform.position, player.transform.position) < 1);
+            Assert.Equal(0.7f, Vector3.Distance(flies.transform.position, player.transform.position), 4);
             Assert.Equal(Vector3.Distance(new Vector3(0, 20), player.transform.position) - 0.3f, Vector3.Distance(cloud.transform.position, player.transform.position), 4);
             Assert.All(clouds, c => Assert.True(c.activeSelf));
 

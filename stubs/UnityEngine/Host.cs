@@ -39,7 +39,8 @@ namespace UnityEngine
 
         /// <summary>
         /// Runs one frame of that many seconds: Start for scripts not yet started, FixedUpdate,
-        /// bodies moved by their velocity, Update, due Invokes, then the destroys.
+        /// bodies moved by their velocity, Update, due Invokes, then the destroys, with OnDestroy for
+        /// the scripts on each object destroyed.
         /// </summary>
         public static void Step(float seconds)
         {
@@ -77,7 +78,7 @@ namespace UnityEngine
                 if (gone != null)
                 {
                     objects.Remove(gone);
-                    gone.components.ForEach(c => c.destroyed = true);
+                    gone.components.ForEach(c => { c.destroyed = true; Send(c, "OnDestroy"); });
                 }
             }
             destroyQueue.Clear();

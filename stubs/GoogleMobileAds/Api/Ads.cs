@@ -1,5 +1,6 @@
 // Stand-in for the mobile ads SDK's missing classes: requests, the shared rewarded video and the
-// interstitial. A load always succeeds here; a rewarded video shown plays to its end.
+// interstitial. A load always succeeds here; a rewarded video shown plays to its end, and an
+// interstitial shown is closed by the user at once.
 using System;
 
 namespace GoogleMobileAds.Api
@@ -73,6 +74,9 @@ namespace GoogleMobileAds.Api
         private readonly string adUnitId;
         private bool loaded;
 
+        public event EventHandler<EventArgs> OnAdLoaded;
+        public event EventHandler<EventArgs> OnAdClosed;
+
         public InterstitialAd(string adUnitId)
         {
             this.adUnitId = adUnitId;
@@ -82,11 +86,33 @@ namespace GoogleMobileAds.Api
         {
             loaded = true;
             MobileAds.Client.LoadedAdUnits.Add(adUnitId);
+            OnAdLoaded?.Invoke(this, EventArgs.Empty);
         }
 
         public bool IsLoaded()
         {
             return loaded;
+        }
+
+        /// <summary>
+        /// Shows the loaded ad, which the user then closes; it is then no longer loaded.
+        /// </summary>
+        public void Show()
+        {
+            if (loaded)
+            {
+                loaded = false;
+                MobileAds.Client.ShownAdUnits.Add(adUnitId);
+                OnAdClosed?.Invoke(this, EventArgs.Empty);
+            }
+        }
+
+        /// <summary>
+        /// Releases the ad; there is no native object here to free.
+        /// </summary>
+        public void Destroy()
+        {
+            loaded = false;
         }
     }
 }

@@ -22,7 +22,7 @@ namespace GoogleMobileAds.Api
     }
 
     /// <summary>
-    /// The stand-in's own client: it notes the app id, the settings and each ad unit loaded.
+    /// The stand-in's own client: it notes the app id, the settings and each ad unit loaded or shown.
     /// </summary>
     public class AdsClient : IMobileAdsClient
     {
@@ -31,6 +31,7 @@ namespace GoogleMobileAds.Api
         public bool Muted { get; private set; }
         public bool PauseOnBackground { get; private set; }
         public List<string> LoadedAdUnits { get; } = new List<string>();
+        public List<string> ShownAdUnits { get; } = new List<string>();
 
         public void Initialize(string appId)
         {
