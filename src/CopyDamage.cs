@@ -11,14 +11,14 @@ public class CopyDamage : MonoBehaviour
     public static float enhancement;
     void OnCollisionEnter2D(Collision2D other)
     {
-        GrDamage Damage;
-        if (Damage = other.gameObject.GetComponent<GrDamage>())
+        GrDamage copy;
+        if (copy = other.gameObject.GetComponent<GrDamage>())
         {
-            Damage.ChangeHealth(0);
+            copy.ChangeHealth(0);
         }
         // Collisions with anything that has no GrDamage end here, so the flags below are read only
         // for GrDamage hits.
-        if (!Damage)
+        if (!copy)
         {
             return;
         }
@@ -28,127 +28,127 @@ public class CopyDamage : MonoBehaviour
         enhancement = PlayerPrefs.GetFloat("d1");
         if (enhancement == 1)
         {
-            Damage.ChangeHealth(-4);
+            copy.ChangeHealth(-4);
         }
         enhancement = PlayerPrefs.GetFloat("d2");
         if (enhancement == 1)
         {
-            Damage.ChangeHealth(-4);
+            copy.ChangeHealth(-4);
         }
         enhancement = PlayerPrefs.GetFloat("d3");
         if (enhancement == 1)
         {
-            Damage.ChangeHealth(-4);
+            copy.ChangeHealth(-4);
         }
         enhancement = PlayerPrefs.GetFloat("d4");
         if (enhancement == 1)
         {
-            Damage.ChangeHealth(-4);
+            copy.ChangeHealth(-4);
         }
         enhancement = PlayerPrefs.GetFloat("d5");
         if (enhancement == 1)
         {
-            Damage.ChangeHealth(-4);
+            copy.ChangeHealth(-4);
         }
         enhancement = PlayerPrefs.GetFloat("d6");
         if (enhancement == 1)
         {
-            Damage.ChangeHealth(-4);
+            copy.ChangeHealth(-4);
         }
         enhancement = PlayerPrefs.GetFloat("d7");
         if (enhancement == 1)
         {
-            Damage.ChangeHealth(-4);
+            copy.ChangeHealth(-4);
         }
         enhancement = PlayerPrefs.GetFloat("d8");
         if (enhancement == 1)
         {
-            Damage.ChangeHealth(-4);
+            copy.ChangeHealth(-4);
         }
         enhancement = PlayerPrefs.GetFloat("d9");
         if (enhancement == 1)
         {
-            Damage.ChangeHealth(-4);
+            copy.ChangeHealth(-4);
         }
         enhancement = PlayerPrefs.GetFloat("d10");
         if (enhancement == 1)
         {
-            Damage.ChangeHealth(-4);
+            copy.ChangeHealth(-4);
         }
         enhancement = PlayerPrefs.GetFloat("d11");
         if (enhancement == 1)
         {
-            Damage.ChangeHealth(-4);
+            copy.ChangeHealth(-4);
         }
         enhancement = PlayerPrefs.GetFloat("d12");
         if (enhancement == 1)
         {
-            Damage.ChangeHealth(-4);
+            copy.ChangeHealth(-4);
         }
         enhancement = PlayerPrefs.GetFloat("d13");
         if (enhancement == 1)
         {
-            Damage.ChangeHealth(-4);
+            copy.ChangeHealth(-4);
         }
         enhancement = PlayerPrefs.GetFloat("d14");
         if (enhancement == 1)
         {
-            Damage.ChangeHealth(-4);
+            copy.ChangeHealth(-4);
         }
         enhancement = PlayerPrefs.GetFloat("d15");
         if (enhancement == 1)
         {
-            Damage.ChangeHealth(-4);
+            copy.ChangeHealth(-4);
         }
         enhancement = PlayerPrefs.GetFloat("d16");
         if (enhancement == 1)
         {
-            Damage.ChangeHealth(-4);
+            copy.ChangeHealth(-4);
         }
         enhancement = PlayerPrefs.GetFloat("d17");
         if (enhancement == 1)
         {
-            Damage.ChangeHealth(-4);
+            copy.ChangeHealth(-4);
         }
         enhancement = PlayerPrefs.GetFloat("d18");
         if (enhancement == 1)
         {
-            Damage.ChangeHealth(-4);
+            copy.ChangeHealth(-4);
         }
         enhancement = PlayerPrefs.GetFloat("d19");
         if (enhancement == 1)
         {
-            Damage.ChangeHealth(-4);
+            copy.ChangeHealth(-4);
         }
         enhancement = PlayerPrefs.GetFloat("d20");
         if (enhancement == 1)
         {
-            Damage.ChangeHealth(-4);
+            copy.ChangeHealth(-4);
         }
         enhancement = PlayerPrefs.GetFloat("d21");
         if (enhancement == 1)
         {
-            Damage.ChangeHealth(-4);
+            copy.ChangeHealth(-4);
         }
         enhancement = PlayerPrefs.GetFloat("d22");
         if (enhancement == 1)
         {
-            Damage.ChangeHealth(-4);
+            copy.ChangeHealth(-4);
         }
         enhancement = PlayerPrefs.GetFloat("d23");
         if (enhancement == 1)
         {
-            Damage.ChangeHealth(-4);
+            copy.ChangeHealth(-4);
         }
         enhancement = PlayerPrefs.GetFloat("d24");
         if (enhancement == 1)
         {
-            Damage.ChangeHealth(-4);
+            copy.ChangeHealth(-4);
         }
         enhancement = PlayerPrefs.GetFloat("d25");
         if (enhancement == 1)
         {
-            Damage.ChangeHealth(-4);
+            copy.ChangeHealth(-4);
         }
     }
 }

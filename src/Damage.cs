@@ -379,139 +379,139 @@ public class Damage : MonoBehaviour
     /// </summary>
     void OnCollisionEnter2D(Collision2D other)
     {
-        Enemy1 Damage;
-        if (Damage = other.gameObject.GetComponent<Enemy1>())
+        Enemy1 enemy;
+        if (enemy = other.gameObject.GetComponent<Enemy1>())
         {
-            Damage.ChangeHealth(0);
+            enemy.ChangeHealth(0);
         }
-        if (!Damage)
+        if (!enemy)
         {
             return;
         }
         enhancement = PlayerPrefs.GetFloat("d1");
         if (enhancement == 1)
         {
-            Damage.ChangeHealth(-4);
+            enemy.ChangeHealth(-4);
         }
         enhancement = PlayerPrefs.GetFloat("d2");
         if (enhancement == 1)
         {
-            Damage.ChangeHealth(-4);
+            enemy.ChangeHealth(-4);
         }
         enhancement = PlayerPrefs.GetFloat("d3");
         if (enhancement == 1)
         {
-            Damage.ChangeHealth(-4);
+            enemy.ChangeHealth(-4);
         }
         enhancement = PlayerPrefs.GetFloat("d4");
         if (enhancement == 1)
         {
-            Damage.ChangeHealth(-4);
+            enemy.ChangeHealth(-4);
         }
         enhancement = PlayerPrefs.GetFloat("d5");
         if (enhancement == 1)
         {
-            Damage.ChangeHealth(-4);
+            enemy.ChangeHealth(-4);
         }
         enhancement = PlayerPrefs.GetFloat("d6");
         if (enhancement == 1)
         {
-            Damage.ChangeHealth(-4);
+            enemy.ChangeHealth(-4);
         }
         enhancement = PlayerPrefs.GetFloat("d7");
         if (enhancement == 1)
         {
-            Damage.ChangeHealth(-4);
+            enemy.ChangeHealth(-4);
         }
         enhancement = PlayerPrefs.GetFloat("d8");
         if (enhancement == 1)
         {
-            Damage.ChangeHealth(-4);
+            enemy.ChangeHealth(-4);
         }
         enhancement = PlayerPrefs.GetFloat("d9");
         if (enhancement == 1)
         {
-            Damage.ChangeHealth(-4);
+            enemy.ChangeHealth(-4);
         }
         enhancement = PlayerPrefs.GetFloat("d10");
         if (enhancement == 1)
         {
-            Damage.ChangeHealth(-4);
+            enemy.ChangeHealth(-4);
         }
         enhancement = PlayerPrefs.GetFloat("d11");
         if (enhancement == 1)
         {
-            Damage.ChangeHealth(-4);
+            enemy.ChangeHealth(-4);
         }
         enhancement = PlayerPrefs.GetFloat("d12");
         if (enhancement == 1)
         {
-            Damage.ChangeHealth(-4);
+            enemy.ChangeHealth(-4);
         }
         enhancement = PlayerPrefs.GetFloat("d13");
         if (enhancement == 1)
         {
-            Damage.ChangeHealth(-4);
+            enemy.ChangeHealth(-4);
         }
         enhancement = PlayerPrefs.GetFloat("d14");
         if (enhancement == 1)
         {
-            Damage.ChangeHealth(-4);
+            enemy.ChangeHealth(-4);
         }
         enhancement = PlayerPrefs.GetFloat("d15");
         if (enhancement == 1)
         {
-            Damage.ChangeHealth(-4);
+            enemy.ChangeHealth(-4);
         }
         enhancement = PlayerPrefs.GetFloat("d16");
         if (enhancement == 1)
         {
-            Damage.ChangeHealth(-4);
+            enemy.ChangeHealth(-4);
         }
         enhancement = PlayerPrefs.GetFloat("d17");
         if (enhancement == 1)
         {
-            Damage.ChangeHealth(-4);
+            enemy.ChangeHealth(-4);
         }
         enhancement = PlayerPrefs.GetFloat("d18");
         if (enhancement == 1)
         {
-            Damage.ChangeHealth(-4);
+            enemy.ChangeHealth(-4);
         }
         enhancement = PlayerPrefs.GetFloat("d19");
         if (enhancement == 1)
         {
-            Damage.ChangeHealth(-4);
+            enemy.ChangeHealth(-4);
         }
         enhancement = PlayerPrefs.GetFloat("d20");
         if (enhancement == 1)
         {
-            Damage.ChangeHealth(-4);
+            enemy.ChangeHealth(-4);
         }
         enhancement = PlayerPrefs.GetFloat("d21");
         if (enhancement == 1)
         {
-            Damage.ChangeHealth(-4);
+            enemy.ChangeHealth(-4);
         }
         enhancement = PlayerPrefs.GetFloat("d22");
         if (enhancement == 1)
         {
-            Damage.ChangeHealth(-4);
+            enemy.ChangeHealth(-4);
         }
         enhancement = PlayerPrefs.GetFloat("d23");
         if (enhancement == 1)
         {
-            Damage.ChangeHealth(-4);
+            enemy.ChangeHealth(-4);
         }
         enhancement = PlayerPrefs.GetFloat("d24");
         if (enhancement == 1)
         {
-            Damage.ChangeHealth(-4);
+            enemy.ChangeHealth(-4);
         }
         enhancement = PlayerPrefs.GetFloat("d25");
         if (enhancement == 1)
         {
-            Damage.ChangeHealth(-4);
+            enemy.ChangeHealth(-4);
         }
     }
 }
