@@ -18,9 +18,8 @@ public class PvEx2: MonoBehaviour
         counter = PlayerPrefs.GetFloat("Coins", coins);
 
         // GameObject.Find only finds active objects, so Admod must be active here.
-        float Getcoins = GameObject.Find("Admod").GetComponent<PvECoinsGiver>().Rcoins;
-        coins = Getcoins;
-        coinstost = Getcoins*2;
+        coins = GameObject.Find("Admod").GetComponent<PvECoinsGiver>().Rcoins;
+        coinstost = coins*2;
         Coins.text = coinstost.ToString("F0");
         Coins2.text = coinstost.ToString("F0");
         Coins3.text = coinstost.ToString("F0");

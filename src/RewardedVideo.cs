@@ -73,10 +73,9 @@ public class RewardedVideo : MonoBehaviour
         // Needs an active object named "Admod" carrying DistanceCalculator1, otherwise this line
         // throws.
         float distance = GameObject.Find("Admod").GetComponent<DistanceCalculator1>().distance;
-        float coins = GameObject.Find("Admod").GetComponent<DistanceCalculator1>().coins;
         // Coins are distance squared over 100, times two: a distance of 50 gives 2500 / 100 * 2 =
-        // 50. This replaces the value read above.
-        coins = distance * distance / 100 * 2;
+        // 50.
+        float coins = distance * distance / 100 * 2;
         oldcoinsBar.SetActive(false);
         coinsBar.SetActive(true);
         Coins.text = coins.ToString("F0");

@@ -17,11 +17,10 @@ public class SkyCloudDamage : MonoBehaviour
     /// </summary>
     private void OnTriggerEnter2D(Collider2D other)
     {
-        Damage isalive;
-        GameObject o = other.gameObject;
-        if (isalive = o.GetComponent<Damage>())
+        Damage damageable;
+        if (damageable = other.gameObject.GetComponent<Damage>())
         {
-            isalive.ChangeHealth(-damagefin);
+            damageable.ChangeHealth(-damagefin);
         }
     }
 }
