@@ -8,7 +8,7 @@ using Xunit;
 namespace Game.Tests
 {
     /// <summary>
-    /// Jobs 22 to 26: coins from kills and distance, and the ads.
+    /// Coins from kills and distance, and the ads.
     /// </summary>
     public class CoinsAndAdsTests : SceneTest
     {

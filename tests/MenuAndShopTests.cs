@@ -7,7 +7,7 @@ using Xunit;
 namespace Game.Tests
 {
     /// <summary>
-    /// Jobs 1 to 8: the menu, the screens, the four upgrade shops and the stats screen.
+    /// The menu, the screens, the four upgrade shops and the stats screen.
     /// </summary>
     public class MenuAndShopTests : SceneTest
     {

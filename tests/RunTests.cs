@@ -6,7 +6,7 @@ using Xunit;
 namespace Game.Tests
 {
     /// <summary>
-    /// Jobs 9 to 21: the run, with the player, enemies, hazards, level flow, music, sounds and pause.
+    /// The run, with the player, enemies, hazards, level flow, music, sounds and pause.
     /// </summary>
     public class RunTests : SceneTest
     {
